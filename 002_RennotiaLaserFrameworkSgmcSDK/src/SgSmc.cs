@@ -12,8 +12,10 @@ using System.Windows.Forms;
 
 namespace Rennotia.Laser.Framework.SgmcSDK
 {
-    public class SgSmc
+    public class SmcEntity
     {
+        public static SmcEntity Instance { get; } = new SmcEntity();
+
         /// <summary>
         /// Turns a non-zero SgmcErrorCodes into an ApplicationException whose message is the enum
         /// name. NoError (0) passes through silently.
@@ -30,7 +32,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
         /// The object subscribes to its own events, so _communication_flag becomes true on open and
         /// false on close or on a polling error.
         /// </summary>
-        public SgSmc()
+        public SmcEntity()
         {
             OnOpened += SmcEntity_OnOpened;
             OnClosed += SmcEntity_OnClosed;
@@ -1276,6 +1278,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             var rek = this.Sent(req);
             if (rek.Count() > 0)
             {
+                on_off = StringToOnOff(rek[Consts.Key_State]);
                 int errorCode = int.Parse(rek[Consts.Key_Code]);
                 return (SgmcErrorCodes)errorCode;
             }

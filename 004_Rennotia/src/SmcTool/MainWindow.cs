@@ -1,4 +1,5 @@
 using GridStorage;
+using Rennotia;
 using Rennotia.Laser.Framework.Controls;
 using Rennotia.Laser.Framework.Controls.Utility;
 using Rennotia.Laser.Framework.SgmcSDK;
@@ -276,12 +277,12 @@ namespace SmcTool
                     // 延时，然后再继续查看所有轴是不是回到零位了
                     Sg_HomingStatus status = (Sg_HomingStatus)0;
                     SmcEntity.Throw(SmcEntity.Instance.Smc_Get_Home_Result(axis[ax], ref status));
-                    if (status == Sg_HomingStatus.Homing_Failed)
+                    if (status == Sg_HomingStatus.Error)
                     {
                         //回零失败
                         throw new Exception("无法回零成功，原因是，轴 " + axis[ax] + "回零失败");
                     }
-                    else if (status != Sg_HomingStatus.Homing_Succeed)
+                    else if (status != Sg_HomingStatus.Done)
                         aa = false;
                     DelayMs(10);
                 }
@@ -539,11 +540,11 @@ namespace SmcTool
                 // Invoke blocks until the UI has drawn, so one pass takes 10 ms plus the UI time
                 // and never queues a backlog of updates.
                 this.Invoke(new Action(() => {
-                    if (SmcEntity.Instance.Status == CommunicationStatuses.Connected)
+                    if (SmcEntity.Instance.Status == CommunicationStatuses.Running)
                     {
                         toolStripStatusLabel1.Text = "C:连接成功";
                     }
-                    else if (SmcEntity.Instance.Status == CommunicationStatuses.ConnectError)
+                    else if (SmcEntity.Instance.Status == CommunicationStatuses.Error)
                     {
                         toolStripStatusLabel1.Text = "C:连接失败";
                     }
@@ -552,9 +553,9 @@ namespace SmcTool
                         toolStripStatusLabel1.Text = "C:未连接";
                     }
 
-                    Sg_CardStatus sManual = Sg_CardStatus.CS_CNC_Finish;
-                    Sg_CNC_State cncState = Sg_CNC_State.CNCS_WaitForConfirmation;
-                    Sg_CNC_State cncState2 = Sg_CNC_State.CNCS_WaitForConfirmation;
+                    Sg_CardStatus sManual = Sg_CardStatus.Idle;
+                    Sg_CNC_State cncState = Sg_CNC_State.Error;
+                    Sg_CNC_State cncState2 = Sg_CNC_State.Error;
                     SmcEntity.Instance.Smc_GetCardStatus(ref sManual,ref cncState,ref cncState2);
                     var m = $"{(Sg_CardStatus)sManual}, {cncState}, {cncState2}";
 

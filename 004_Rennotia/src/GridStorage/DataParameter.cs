@@ -1,0 +1,7 @@
+namespace GridStorage
+{
+    public class DataParameter
+    {
+        public static DataParameter Instance { get; } = new DataParameter();
+    }
+}

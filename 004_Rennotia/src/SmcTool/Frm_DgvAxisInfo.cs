@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SmcTool
+{
+    public partial class Frm_DgvAxisInfo : Form
+    {
+        public void Start()
+        {
+        }
+    }
+}

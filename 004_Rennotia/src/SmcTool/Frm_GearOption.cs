@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SmcTool
+{
+    public partial class Frm_GearOption : Form
+    {
+    }
+}
