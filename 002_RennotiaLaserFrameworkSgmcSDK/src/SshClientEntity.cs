@@ -106,7 +106,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                                     // Math.Min keeps the last, shorter segment inside the string.
                                     string segment = fileContent.Substring(i, Math.Min(segmentSize, fileContent.Length - i));
                                     // 检查文件是否存在
-                                    SshCommand checkResult = sshClient.RunCommand("ls -l " + EscapeForShell(remotePath) + "Channel-0.cnc");
+                                    SshCommand checkResult = sshClient.RunCommand("[ -f " + EscapeForShell(remotePath) + "Channel-0.cnc ] && echo True || echo False");
 
                                     // 解析结果
                                     bool check = bool.Parse(checkResult.Result.Trim());
