@@ -70,7 +70,9 @@ public class SplashHelper
            
             // Callers may Invoke only once the handle exists, so Show spins until then, or returns
             // false if the thread reported a failure.
-            while (!m_frm.IsHandleCreated)
+            // Mono creates the handle before it records the owning thread, so until InvokeRequired
+            // turns true an Invoke would run on the caller's thread.
+            while (!m_frm.IsHandleCreated || !m_frm.InvokeRequired)
             {
                 if (exceptionError)
                     return false;

@@ -28,13 +28,28 @@ namespace SmcTool.Tests
             configure?.Invoke(parameter);
             SerializeXmlHelper.SerializeXml(parameter, Program.xml_path);
             var main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            app.m_Thread = new Thread(() => main.Invoke(null, null));
+            Exception error = null;
+            app.m_Thread = new Thread(() =>
+            {
+                try
+                {
+                    main.Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
             app.m_Thread.IsBackground = true;
             app.m_Thread.SetApartmentState(ApartmentState.STA);
             app.m_Thread.Start();
             var instance = typeof(MainWindow).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.True(Ui.WaitFor(() =>
             {
+                if (error != null)
+                {
+                    throw error;
+                }
                 var window = instance.GetValue(null) as MainWindow;
                 return window != null && window.IsHandleCreated && window.Get(() => window.Visible && window.Opacity == 1);
             }, 30000), "main window not shown");
@@ -88,6 +103,18 @@ namespace SmcTool.Tests
             }, timeoutMs);
             Assert.NotNull(found);
             return found;
+        }
+
+        /// <summary>
+        /// Waits for the open MessageBox (under Mono a Form of type MessageBox+MessageBoxForm in
+        /// Application.OpenForms), closes it and returns its text.
+        /// </summary>
+        public string CloseMessageBox()
+        {
+            var box = WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm");
+            var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.Do(() => box.Close());
+            return text;
         }
 
         public void Dispose()
