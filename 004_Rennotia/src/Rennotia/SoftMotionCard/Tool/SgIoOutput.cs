@@ -11,6 +11,6 @@ namespace Rennotia.SoftMotionCard.Tool
             this.Index = index;
         }
 
-        public override string Type => "Input";
+        public override string Type => "Output";
     }
 }
