@@ -68,14 +68,19 @@ namespace SmcTool.Tests
             return form;
         }
 
+        /// <summary>
+        /// Runs on the control's UI thread and waits. Under Mono the main window's creator thread
+        /// is sometimes never recorded, so Invoke would run inline on the calling thread;
+        /// BeginInvoke always posts to the window's own thread.
+        /// </summary>
         public static void Do(this Control control, Action action)
         {
-            control.Invoke(action);
+            control.EndInvoke(control.BeginInvoke(action));
         }
 
         public static TResult Get<TResult>(this Control control, Func<TResult> func)
         {
-            return (TResult)control.Invoke(func);
+            return (TResult)control.EndInvoke(control.BeginInvoke(func));
         }
 
         public static bool WaitFor(Func<bool> condition, int timeoutMs = 10000)
