@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -118,7 +119,7 @@ namespace SmcTool.Tests
                 Assert.Equal("SDK版本：SeDll_V1.0", dlg.Get(() => dlg.lbl_SdkVersion.Text));
                 Assert.Matches(@"^版本：\d+\.\d+", dlg.Get(() => dlg.lbl_Version.Text));
                 dlg.Do(() => dlg.btn_OK.PerformClick());
-                Assert.True(Ui.WaitFor(() => dlg.Get(() => !dlg.Visible)));
+                Assert.True(Ui.WaitFor(() => app.Window.Get(() => !Application.OpenForms.OfType<Frm_About>().Any())));
             }
         }
     }
