@@ -259,7 +259,7 @@ namespace SmcTool
 
         /// <summary>
         /// Starts every axis in the group 100 ms apart, then polls all of them together. The loop
-        /// ends only when every axis reports Homing_Succeed or any one reports Homing_Failed, which
+        /// ends only when every axis reports Done or any one reports Error, which
         /// throws.
         /// </summary>
         private void HomeByGroup(List<ushort> axis)
