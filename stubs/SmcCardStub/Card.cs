@@ -341,10 +341,10 @@ namespace SmcCardStub
                     axis.EncoderOffset = int.Parse(req[Consts.Key_AxisPosition]);
                     return SgmcErrorCodes.NoError;
                 case Consts.Value_IO_ReadDI:
-                    r[Consts.Key_State] = (m_InForce[bit] ? m_InForceValue[bit] : m_In[bit]) ? Consts.Value_On : Consts.Value_Off;
+                    r[Consts.Key_State] = Input(bit) ? Consts.Value_On : Consts.Value_Off;
                     return SgmcErrorCodes.NoError;
                 case Consts.Value_IO_ReadDO:
-                    r[Consts.Key_State] = (m_OutForce[bit] ? m_OutForceValue[bit] : m_Out[bit]) ? Consts.Value_On : Consts.Value_Off;
+                    r[Consts.Key_State] = Output(bit) ? Consts.Value_On : Consts.Value_Off;
                     return SgmcErrorCodes.NoError;
                 case Consts.Value_IO_WriteDO:
                     m_Out[bit] = req[Consts.Key_State] == Consts.Value_On;
@@ -571,12 +571,25 @@ namespace SmcCardStub
         /// </summary>
         private void WriteIO(Dictionary<string, string> r)
         {
-            r[Consts.Value_Digit_IOInput_Status] = Bits(i => m_InForce[i] ? m_InForceValue[i] : m_In[i]);
+            r[Consts.Value_Digit_IOInput_Status] = Bits(Input);
             r[Consts.Value_Digit_IOInput_ForceSwitch] = Bits(i => m_InForce[i]);
             r[Consts.Value_Digit_IOInput_ForceValue] = Bits(i => m_InForceValue[i]);
-            r[Consts.Value_Digit_IOOutput_Status] = Bits(i => m_OutForce[i] ? m_OutForceValue[i] : m_Out[i]);
+            r[Consts.Value_Digit_IOOutput_Status] = Bits(Output);
             r[Consts.Value_Digit_IOOutput_ForceSwitch] = Bits(i => m_OutForce[i]);
             r[Consts.Value_Digit_IOOutput_ForceValue] = Bits(i => m_OutForceValue[i]);
+        }
+
+        /// <summary>
+        /// 通道的有效状态：强制开关打开时为强制值
+        /// </summary>
+        private bool Input(int i)
+        {
+            return m_InForce[i] ? m_InForceValue[i] : m_In[i];
+        }
+
+        private bool Output(int i)
+        {
+            return m_OutForce[i] ? m_OutForceValue[i] : m_Out[i];
         }
 
         private static string Bits(Func<int, bool> bit)
