@@ -155,10 +155,10 @@ namespace SmcTool.Tests
             Ok(m_Smc.Smc_CNC_EndRead(0));
             Assert.Equal(new[] { "G0 X1", "G1 X2", "M30", "" }, lines);
 
-            // the card runs 300 ms + 100 ms per line
+            // the card runs 300 ms + 1 ms per line
             Ok(m_Smc.Smc_CNC_ExecuteInterpolation(0));
             Assert.True(finished.Task.Wait(10000), "OnCncFinished");
-            Assert.InRange(finished.Task.Result.ProcessingTime, 600000, 5000000);
+            Assert.InRange(finished.Task.Result.ProcessingTime, 303000, 5000000);
 
             Sg_CardStatus card = 0;
             Sg_CNC_State cnc0 = 0, cnc1 = 0;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Rennotia.Laser.Framework.SgmcSDK;
 using Rennotia.SoftMotionCard.Tool;
 using Xunit;
 
@@ -21,16 +22,23 @@ namespace SmcTool.Tests
             {
                 app.Click("toolStripButton_GCode");
                 var dlg = app.WaitForForm<Frm_GCode>();
-                var program = "G90\r\nG01 X10 Y5 F100\r\nG01 X0 Y0\r\nM30";
-                var readBack = dlg.Get(() =>
+                // over 64 KB, more than one UDP datagram holds; the blank line is not sent
+                var lines = Enumerable.Range(0, 3000).Select(i => $"N{i} G01 X{i}.5 Y{i}.25 F1000").ToList();
+                lines.Insert(1, "");
+                var program = string.Join("\r\n", lines);
+                // a failed step shows a message box and the call does not return
+                var call = dlg.BeginInvoke(new Func<string>(() =>
                 {
                     dlg.txt_Code.Text = program;
                     dlg.btn_Download.PerformClick();
                     dlg.txt_Code.Text = "";
                     dlg.btn_Read.PerformClick();
                     return dlg.txt_Code.Text;
-                });
-                Assert.Equal(program, readBack);
+                }));
+                Assert.True(call.AsyncWaitHandle.WaitOne(60000), "download and read did not finish");
+                var readBack = (string)dlg.EndInvoke(call);
+                Assert.Equal(string.Join("\r\n", lines.Where(l => l != "")), readBack);
+                Assert.True(SmcEntity.Instance.IsOpen);
 
                 dlg.Do(() => dlg.btn_Run.PerformClick());
                 Assert.True(Ui.WaitFor(() => Regex.IsMatch(app.StatusText("toolStripStatusLabel3"), @"^CNC1: \d+us$")));

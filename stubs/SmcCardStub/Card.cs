@@ -453,11 +453,11 @@ namespace SmcCardStub
                 case Consts.Value_Command_CncState_EndRead_1:
                     return SgmcErrorCodes.NoError;
                 case Consts.Value_Command_CncState_ExecuteInterpolation:
-                    // 暂停后再次执行为继续，否则重新开始：300 ms 加每行 100 ms
+                    // 暂停后再次执行为继续，否则重新开始：300 ms 加每行 1 ms
                     if (channel.State != Sg_CNC_State.Pause)
                     {
                         channel.Run.Reset();
-                        channel.Duration = 300 + 100 * channel.Program.Count;
+                        channel.Duration = 300 + channel.Program.Count;
                     }
                     channel.Run.Start();
                     channel.State = Sg_CNC_State.Interpolation;

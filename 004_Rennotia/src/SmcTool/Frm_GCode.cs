@@ -1,6 +1,7 @@
 using Rennotia.Laser.Framework.SgmcSDK;
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SmcTool
@@ -42,7 +43,8 @@ namespace SmcTool
         private void btn_Download_Click(object sender, EventArgs e)
         {
             var smc = SmcEntity.Instance;
-            if (Check(smc.Smc_CNC_BeginTransmit(Channel)) && Check(smc.Smc_CNC_Transmit(Channel, txt_Code.Text)))
+            // 逐行发送（一个 UDP 报文装不下整个程序），空行不发：读回时空行表示程序结束
+            if (Check(smc.Smc_CNC_BeginTransmit(Channel)) && txt_Code.Lines.Where(line => line != "").All(line => Check(smc.Smc_CNC_Transmit(Channel, line))))
             {
                 Check(smc.Smc_CNC_EndTransmit(Channel));
             }
