@@ -44,6 +44,8 @@ namespace SmcTool.Tests
                 Assert.True(Ui.WaitFor(() => SmcEntity.Instance.IsOpen));
                 var saved = SerializeXmlHelper.DeserializeXml<Parameter>(Program.xml_path);
                 Assert.Equal(new object[] { 3, "1;0,2" }, new object[] { saved.AxisCount, saved.HomeSequence });
+                var grid = app.WaitForForm<Frm_DgvAxisInfo>().dgv_AxisInfo;
+                Assert.True(Ui.WaitFor(() => grid.Get(() => grid.Rows.Count) == 3));
 
                 app.Click("toolStripButton2");
                 var card = TestCard.Start();

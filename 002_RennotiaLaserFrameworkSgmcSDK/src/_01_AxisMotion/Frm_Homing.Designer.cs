@@ -27,7 +27,6 @@ namespace Rennotia.Laser.Framework.SgmcSDK._01_AxisMotion
             // 
             // Frm_Homing
             // 
-            // 没有关闭按钮：回零结束前不能关闭
             this.ClientSize = new System.Drawing.Size(300, 90);
             this.ControlBox = false;
             this.Controls.Add(this.lbl_Info);

@@ -37,24 +37,45 @@ namespace Rennotia.Laser.Framework.SgmcSDK._01_AxisMotion
             ((System.ComponentModel.ISupportInitialize)(this.nud_Jerk)).BeginInit();
             this.SuspendLayout();
             // 
-            // label1..label6
+            // label1
             // 
             this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(80, 20);
             this.label1.Text = "轴号";
+            // 
+            // label2
+            // 
             this.label2.Location = new System.Drawing.Point(12, 45);
+            this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(80, 20);
             this.label2.Text = "位置/距离";
+            // 
+            // label3
+            // 
             this.label3.Location = new System.Drawing.Point(12, 75);
+            this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(80, 20);
             this.label3.Text = "速度";
+            // 
+            // label4
+            // 
             this.label4.Location = new System.Drawing.Point(12, 105);
+            this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(80, 20);
             this.label4.Text = "加速度";
+            // 
+            // label5
+            // 
             this.label5.Location = new System.Drawing.Point(12, 135);
+            this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(80, 20);
             this.label5.Text = "减速度";
+            // 
+            // label6
+            // 
             this.label6.Location = new System.Drawing.Point(12, 165);
+            this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(80, 20);
             this.label6.Text = "加加速度";
             // 

@@ -26,6 +26,11 @@ namespace SmcTool
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // 控制器配置改了轴数后，行数随之变化
+            if (dgv_AxisInfo.Rows.Count != Parameter.Instance.AxisCount)
+            {
+                Start();
+            }
             foreach (DataGridViewRow row in dgv_AxisInfo.Rows)
             {
                 string state = "", power = "";
