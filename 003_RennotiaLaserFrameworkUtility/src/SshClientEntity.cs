@@ -88,15 +88,15 @@ public class SshClientEntity
                                 // after trimming.
                                 bool isFileExist = bool.Parse(checkFileOutput.Result.Trim());
                                 // Only the first chunk truncates, and only when the file exists;
-                                // otherwise every chunk appends. Each echo adds its own newline,
-                                // so chunk boundaries gain an extra line break.
+                                // otherwise every chunk appends. echo -n adds no newline, so the
+                                // chunks join into exactly the text sent.
                                 if(isFileExist && i == 0)
                                 {
-                                    var outPut = sshClient.RunCommand($"echo {ShellQuote(chunk)} > {ShellQuote(remotePath + "/Channel-0.cnc")}");
+                                    var outPut = sshClient.RunCommand($"echo -n {ShellQuote(chunk)} > {ShellQuote(remotePath + "/Channel-0.cnc")}");
                                 }
                                 else
                                 {
-                                    var outPut = sshClient.RunCommand($"echo {ShellQuote(chunk)} >> {ShellQuote(remotePath + "/Channel-0.cnc")}");
+                                    var outPut = sshClient.RunCommand($"echo -n {ShellQuote(chunk)} >> {ShellQuote(remotePath + "/Channel-0.cnc")}");
                                 }
                                 
                                

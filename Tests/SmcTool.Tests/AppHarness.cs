@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,8 +12,9 @@ using Xunit;
 namespace SmcTool.Tests
 {
     /// <summary>
-    /// SmcTool started as a user starts it: the settings XML at Program.xml_path points at a card
-    /// stand-in, then Program.Main runs MainWindow.Instance on its own STA thread.
+    /// SmcTool started as a user starts it: the shipped settings XML, with only the port changed to
+    /// a card stand-in's, at Program.xml_path, then Program.Main runs MainWindow.Instance on its
+    /// own STA thread.
     /// </summary>
     public sealed class RunningApp : IDisposable
     {
@@ -24,7 +26,8 @@ namespace SmcTool.Tests
         {
             var app = new RunningApp();
             app.Card = TestCard.Start();
-            var parameter = new Parameter { Port = app.Card.Port, HomeSequence = "2;0,1" };
+            var parameter = SerializeXmlHelper.DeserializeXml<Parameter>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Shipped", "Parameter.xml"));
+            parameter.Port = app.Card.Port;
             configure?.Invoke(parameter);
             SerializeXmlHelper.SerializeXml(parameter, Program.xml_path);
             var main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
@@ -93,14 +96,14 @@ namespace SmcTool.Tests
         /// <summary>
         /// The open form of type T, once one is open (a dialog, message box or tool window).
         /// </summary>
-        public T WaitForForm<T>(Func<T, bool> match = null, int timeoutMs = 10000) where T : Form
+        public T WaitForForm<T>(Func<T, bool> match = null) where T : Form
         {
             T found = null;
             Ui.WaitFor(() =>
             {
                 found = Window.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => match == null || match(f)));
                 return found != null;
-            }, timeoutMs);
+            });
             Assert.NotNull(found);
             return found;
         }

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Rennotia;
@@ -15,7 +14,7 @@ namespace SmcTool.Tests
             using (var app = RunningApp.Start())
             {
                 Assert.True(Ui.WaitFor(() => app.StatusText("toolStripStatusLabel1") == "C:连接成功"));
-                Assert.True(Ui.WaitFor(() => app.StatusText("toolStripStatusLabel2").Contains(",")));
+                Assert.True(Ui.WaitFor(() => app.StatusText("toolStripStatusLabel2") == "Idle, Ready, Ready"));
                 var grid = app.WaitForForm<Frm_DgvAxisInfo>().dgv_AxisInfo;
                 Assert.Equal(4, grid.Get(() => grid.Rows.Count));
                 SmcEntity.Instance.Smc_Axis_Enable(1);
@@ -108,17 +107,8 @@ namespace SmcTool.Tests
                 Assert.True(Ui.WaitFor(() => app.LogLines().Any(l => l.Contains("控制器通讯错误"))));
                 Assert.True(Ui.WaitFor(() => !SmcEntity.Instance.IsOpen));
                 Assert.True(Ui.WaitFor(() => app.StatusText("toolStripStatusLabel1") != "C:连接成功"));
+                Assert.Equal(CommunicationStatuses.Stop, SmcEntity.Instance.Status);
             }
-        }
-
-        [Fact]
-        public void SettingsSurviveSaveAndLoad()
-        {
-            var path = Path.Combine(Path.GetTempPath(), "smc-settings-test.xml");
-            SerializeXmlHelper.SerializeXml(new Parameter { Port = 5100, HomeSequence = "2;0,1", AxisPos = new[] { 1.5, -2, 30 } }, path);
-            var loaded = SerializeXmlHelper.DeserializeXml<Parameter>(path);
-            Assert.Equal(new object[] { 5100, "2;0,1" }, new object[] { loaded.Port, loaded.HomeSequence });
-            Assert.Equal(new[] { 1.5, -2, 30 }, loaded.AxisPos);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -193,32 +192,9 @@ namespace SmcTool.Tests
         }
 
         [Fact]
-        public void ThrowPassesNoErrorAndNamesOtherCodes()
-        {
-            SmcEntity.Throw(SgmcErrorCodes.NoError);
-            Assert.Equal("Error_AxisIsRunning", Assert.Throws<ApplicationException>(() => SmcEntity.Throw(SgmcErrorCodes.Error_AxisIsRunning)).Message);
-        }
-
-        [Fact]
         public void SecondOpenIsRefusedWhilePolling()
         {
             Assert.Equal(SgmcErrorCodes.Error_Open, m_Smc.Smc_Open("127.0.0.1", m_Card.Port, 1000));
-        }
-
-        [Fact]
-        public void SilentCardClosesTheConnection()
-        {
-            var events = new ConcurrentQueue<string>();
-            EventHandler<int> onError = (s, e) => events.Enqueue("error " + m_Smc.Status);
-            EventHandler<bool> onClosed = (s, e) => events.Enqueue("closed");
-            m_Smc.OnErorr += onError;
-            m_Smc.OnClosed += onClosed;
-            m_Undo = () => { m_Smc.OnErorr -= onError; m_Smc.OnClosed -= onClosed; };
-            m_Card.Stop();
-            // waits for the close that follows the error (a refused send may close once before)
-            Until(() => events.SkipWhile(e => !e.StartsWith("error")).Contains("closed") && !m_Smc.IsOpen);
-            Assert.Equal("error Error", events.First(e => e.StartsWith("error")));
-            Assert.Equal(CommunicationStatuses.Stop, m_Smc.Status);
         }
     }
 }

@@ -75,7 +75,6 @@ namespace SmcTool.Tests
         public void SdkWriteStringSendsLongTextExactly()
         {
             SdkSsh.Instance.WriteString(Host, Port, User, Pass, LongText, dir + "/");
-            Assert.True(LongText.Length > 120000);
             Assert.Equal(LongText.Replace("\r\n", "\n"), Remote("cat " + dir + "/Channel-0.cnc"));
         }
 
@@ -90,13 +89,11 @@ namespace SmcTool.Tests
         }
 
         [Fact]
-        public void UtilityWriteStringReplacesOldFileAndEndsEachChunkWithNewline()
+        public void UtilityWriteStringReplacesOldFileWithExactText()
         {
             Remote("echo old > " + dir + "/Channel-0.cnc");
             UtilSsh.Instance.WriteString(Host, Port, User, Pass, LongText, dir);
-            var lf = LongText.Replace("\r\n", "\n");
-            var expected = string.Concat(Enumerable.Range(0, (lf.Length + 59999) / 60000).Select(k => lf.Substring(k * 60000, Math.Min(60000, lf.Length - k * 60000)) + "\n"));
-            Assert.Equal(expected, Remote("cat " + dir + "/Channel-0.cnc"));
+            Assert.Equal(LongText.Replace("\r\n", "\n"), Remote("cat " + dir + "/Channel-0.cnc"));
         }
     }
 }

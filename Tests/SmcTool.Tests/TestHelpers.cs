@@ -36,39 +36,6 @@ namespace SmcTool.Tests
     public static class Ui
     {
         /// <summary>
-        /// Creates a form on its own STA thread, runs its message loop there and returns once it is shown.
-        /// </summary>
-        public static T Show<T>(Func<T> create) where T : Form
-        {
-            T form = null;
-            Exception error = null;
-            var shown = new ManualResetEventSlim();
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    form = create();
-                    form.Shown += (s, e) => shown.Set();
-                    Application.Run(form);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                    shown.Set();
-                }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(shown.Wait(20000), "form not shown");
-            if (error != null)
-            {
-                throw error;
-            }
-            return form;
-        }
-
-        /// <summary>
         /// Runs on the control's UI thread and waits. Under Mono the main window's creator thread
         /// is sometimes never recorded, so Invoke would run inline on the calling thread;
         /// BeginInvoke always posts to the window's own thread.

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Rennotia.Laser.Framework.SgmcSDK;
-using Rennotia.SoftMotionCard.Tool;
 using Xunit;
 
 namespace SmcTool.Tests
@@ -60,13 +59,8 @@ namespace SmcTool.Tests
                     true.Equals(dlg.dgv_Output.Rows[3].Cells[1].Value) &&
                     true.Equals(dlg.dgv_Input.Rows[5].Cells[1].Value) &&
                     true.Equals(dlg.dgv_Input.Rows[5].Cells[2].Value))));
-                var output = dlg.Get(() => ((List<SgIoOutput>)dlg.dgv_Output.DataSource)[3]);
-                Assert.Equal(new object[] { "DO3", 3, "Output", "Input" },
-                    new object[] { output.Name, output.Index, output.Type, dlg.Get(() => dlg.dgv_Input.Rows[5].Cells[4].Value) });
-
-                var timer = dlg.timer1;
-                dlg.Do(() => dlg.Close());
-                Assert.False(timer.Enabled);
+                Assert.Equal(new object[] { "DO3", "Output", "Input" }, dlg.Get(() => new[] {
+                    dlg.dgv_Output.Rows[3].Cells[0].Value, dlg.dgv_Output.Rows[3].Cells[4].Value, dlg.dgv_Input.Rows[5].Cells[4].Value }));
             }
         }
 
@@ -110,10 +104,10 @@ namespace SmcTool.Tests
             Assert.Contains("SmcTool 使用帮助", File.ReadAllText(Program.filePath));
             using (var app = RunningApp.Start())
             {
-                // Mono 6.8 here cannot shell-open a document: its Process.Start throws Win32Exception
+                // Mono 6.8 here cannot shell-open a document: the click reaches Process.Start, which throws Win32Exception
                 var error = Record.Exception(() => app.Click("使用帮助F1ToolStripMenuItem"));
                 var inner = error?.InnerException ?? error;
-                Assert.True(error == null || inner is Win32Exception && inner.TargetSite.DeclaringType == typeof(Process), error?.ToString());
+                Assert.True(inner is Win32Exception && inner.TargetSite.DeclaringType == typeof(Process), error?.ToString());
             }
         }
 

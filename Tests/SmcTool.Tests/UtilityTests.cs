@@ -39,7 +39,7 @@ namespace SmcTool.Tests
             var loader = ResourceFactory.CreateByAssembly(typeof(UtilityTests).Assembly);
             Assert.Equal(16, loader.GetIcon("SmcTool.Tests.Resources.blank.ico").Width);
             Assert.Equal(16, loader.GetBitmap("SmcTool.Tests.Resources.blank.bmp").Width);
-            Assert.NotNull(loader.GetCursor("SmcTool.Tests.Resources.blank.cur"));
+            Assert.Equal(new Size(16, 16), loader.GetCursor("SmcTool.Tests.Resources.blank.cur").Size);
         }
 
         [Fact]

@@ -89,6 +89,6 @@ namespace SmcTool
         internal System.Windows.Forms.Label lbl_Output;
         internal System.Windows.Forms.DataGridView dgv_Input;
         internal System.Windows.Forms.DataGridView dgv_Output;
-        internal System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timer1;
     }
 }
