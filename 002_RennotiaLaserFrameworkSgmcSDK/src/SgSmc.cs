@@ -367,7 +367,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             var req = new Dictionary<string, string>();
             req.Add(Consts.Key_Header, Consts.Value_Query_IOState);
             var rek = this.Sent(req);
-            if (rek != null)
+            if (rek != null && rek.Count > 0)
             {
                 if (rek.ContainsKey(Consts.Value_Digit_IOInput_Status))
                 {
@@ -545,7 +545,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                 OnOpened?.Invoke(this, true);
                 plcCommTask.Run(OnCommHandle);
                 plcCncStatusTask.Run(CheckCncState);
-                return SgmcErrorCodes.Error_Unknow;
+                return SgmcErrorCodes.NoError;
             }
 
         }
@@ -1365,7 +1365,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                                                 InputStatus, InputForceSwitch, InputForceValue, OutputStatus,
                                                 OutputForceSwitch, OutputForceValue);
             }
-            return SgmcErrorCodes.NoError;
+            return rek;
         }
 
 

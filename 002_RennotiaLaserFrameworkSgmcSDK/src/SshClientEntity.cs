@@ -44,9 +44,10 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     {
                         scpClient.Connect();
 
-                        // Remounts the filesystem read-write before any write. This runs after the
-                        // SCP connect but before the upload, whatever the connect result.
-                        string cmd = "/sbin/mount -o remount,rw /" + EscapeForShell(remotePath);
+                        // Remounts the filesystem that holds remotePath (its mount point, from df)
+                        // read-write before any write. This runs after the SCP connect but before
+                        // the upload, whatever the connect result.
+                        string cmd = "/sbin/mount -o remount,rw \"$(df -P " + EscapeForShell(remotePath) + " | awk 'NR==2{print $NF}')\"";
                         var mkdirCmd = sshClient.RunCommand(cmd);
 
                         if (scpClient.IsConnected)
@@ -86,7 +87,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     using (ScpClient scpClient = new ScpClient(sshClient.ConnectionInfo))
                     {
                         scpClient.Connect();
-                        string cmd = "/sbin/mount -o remount,rw /" + EscapeForShell(remotePath);
+                        string cmd = "/sbin/mount -o remount,rw \"$(df -P " + EscapeForShell(remotePath) + " | awk 'NR==2{print $NF}')\"";
                         var mkdirCmd = sshClient.RunCommand(cmd);
                         if (scpClient.IsConnected)
                         {
@@ -110,8 +111,9 @@ namespace Rennotia.Laser.Framework.SgmcSDK
 
                                     // 解析结果
                                     bool check = bool.Parse(checkResult.Result.Trim());
-                                    // 分段写
-                                    if (check)
+                                    // 分段写: only later segments append, so the first one replaces
+                                    // what an earlier write left
+                                    if (check && i > 0)
                                     {
                                         // 在文件末尾添加内容
                                         sshClient.RunCommand("echo -n \"" + EscapeForDoubleQuotes(segment) + "\" >> " + EscapeForShell(remotePath) + "Channel-0.cnc");
@@ -171,10 +173,10 @@ namespace Rennotia.Laser.Framework.SgmcSDK
         /// </summary>
         public void reboot()
         {
-            string host = "172.16.1.99";
+            string host = Consts.FilePath_CNCCode;
             int port = 2224;
-            string username = "service";
-            string passward = "<password>";
+            string username = Consts.Ssh_UserName;
+            string passward = Consts.Ssh_Passworld;
             using (SshClient sshClient = new SshClient(host, port, username, passward))
             {
                 sshClient.Connect();
@@ -183,9 +185,16 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     using (ScpClient scpClient = new ScpClient(sshClient.ConnectionInfo))
                     {
                         // sudo -S reads the password from standard input, so no terminal is
-                        // needed.
-                        string cmd = "echo '<password>' | sudo -S reboot ";
-                        var scpCmd = sshClient.RunCommand(cmd);
+                        // needed and the password is not part of the command text.
+                        string cmd = "sudo -S reboot ";
+                        var scpCmd = sshClient.CreateCommand(cmd);
+                        var result = scpCmd.BeginExecute();
+                        using (Stream input = scpCmd.CreateInputStream())
+                        {
+                            byte[] line = Encoding.UTF8.GetBytes(passward + "\n");
+                            input.Write(line, 0, line.Length);
+                        }
+                        scpCmd.EndExecute(result);
                     }
                     sshClient.Disconnect();
                 }

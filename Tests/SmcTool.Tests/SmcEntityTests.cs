@@ -192,9 +192,15 @@ namespace SmcTool.Tests
         }
 
         [Fact]
-        public void SecondOpenIsRefusedWhilePolling()
+        public void OpenSucceedsOnceAndIOStatusFailsWithoutReply()
         {
             Assert.Equal(SgmcErrorCodes.Error_Open, m_Smc.Smc_Open("127.0.0.1", m_Card.Port, 1000));
+            Ok(m_Smc.Smc_Close(), m_Smc.Smc_Open("127.0.0.1", m_Card.Port, 1000));
+
+            m_Card.Stop();
+            var status = "unchanged";
+            Assert.Equal(SgmcErrorCodes.Communication_Error, m_Smc.Smc_IO_GetDigitIOStatus(ref status));
+            Assert.Equal("unchanged", status);
         }
     }
 }

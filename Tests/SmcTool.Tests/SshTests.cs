@@ -72,8 +72,9 @@ namespace SmcTool.Tests
         }
 
         [Fact]
-        public void SdkWriteStringSendsLongTextExactly()
+        public void SdkWriteStringReplacesOldFileWithExactText()
         {
+            Remote("echo old > " + dir + "/Channel-0.cnc");
             SdkSsh.Instance.WriteString(Host, Port, User, Pass, LongText, dir + "/");
             Assert.Equal(LongText.Replace("\r\n", "\n"), Remote("cat " + dir + "/Channel-0.cnc"));
         }
