@@ -28,9 +28,10 @@ namespace Rennotia.Laser.Framework.Controls.Login
 
         public void Stop()
         {
-            // Stop does not interrupt a pending WaitOne, so Join can block for up to one full
-            // timeout.
+            // Setting the event wakes a pending WaitOne as a feed would, so the loop sees _running
+            // false and ends without raising Timeout.
             _running = false;
+            _resetEvent.Set();
             if (_watchThread != null && _watchThread.IsAlive)
             {
                 _watchThread.Join();

@@ -31,6 +31,13 @@ namespace SmcTool.Tests
             Assert.Equal(0, fired);
             Assert.True(Ui.WaitFor(() => fired == 1, 3000));
             dog.Stop();
+
+            // stopped while it waits for a feed: no Timeout then or later
+            dog.Start();
+            Thread.Sleep(100);
+            dog.Stop();
+            Thread.Sleep(500);
+            Assert.Equal(1, fired);
         }
 
         [Fact]
