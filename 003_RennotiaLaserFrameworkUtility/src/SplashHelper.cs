@@ -14,7 +14,7 @@ namespace Rennotia.Laser.Framework.Utility;
 public class SplashHelper
 {
     private static Thread m_SplashThread = null;
-    private static Frm_Splasher m_frm = null;
+    private static volatile Frm_Splasher m_frm = null;
     [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
     private static extern IntPtr GetDesktopWindow();
 
@@ -44,14 +44,18 @@ public class SplashHelper
                             img = new Bitmap(640 , 480);
                             Graphics g = Graphics.FromImage(img);
                             Font ft = new Font("宋体", 10f);
-                            g.DrawString("启动...", ft, new SolidBrush(Color.Red), new PointF(580, 460));
+                            SolidBrush brush = new SolidBrush(Color.Red);
+                            g.DrawString("启动...", ft, brush, new PointF(580, 460));
                             g.Dispose();
+                            ft.Dispose();
+                            brush.Dispose();
                         }
                         m_frm.BackgroundImage = img;
                         m_frm.Width = img.Width;
                         m_frm.Height = img.Height;
 
                         Application.Run(m_frm);
+                        img.Dispose();
                     }
                     catch
                     {

@@ -85,9 +85,13 @@ namespace Rennotia.Laser.Framework.Utility.Helpers
         public Bitmap GetBitmap(string url)
         {
             Stream s = m_assembly.GetManifestResourceStream(url);
-            // A Bitmap may keep reading its source stream after construction; closing it here can
-            // make later use of the bitmap fail.
-            Bitmap bitmap = new Bitmap(s);
+            // A Bitmap may keep reading its source stream after construction, so the bitmap
+            // returned is a copy that owns its pixels and the stream can be closed.
+            Bitmap bitmap;
+            using (Bitmap source = new Bitmap(s))
+            {
+                bitmap = new Bitmap(source);
+            }
             s.Close();
             return bitmap;
         }

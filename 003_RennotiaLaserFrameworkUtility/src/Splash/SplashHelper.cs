@@ -14,7 +14,7 @@ namespace Rennotia.Laser.Framework.Utility.Splash
 
         private static Thread m_SplashThread;
 
-        private static Frm_Splasher m_frm;
+        private static volatile Frm_Splasher m_frm;
 
         public static string LastError = "";
 
@@ -44,19 +44,24 @@ namespace Rennotia.Laser.Framework.Utility.Splash
                             backgroud_image = new Bitmap(640, 480);
                             Graphics gh = Graphics.FromImage(backgroud_image);
                             Font drawFont = new Font("", 10);
-                            gh.DrawString("", drawFont, new SolidBrush(Color.Red), 580, 460);
+                            SolidBrush brush = new SolidBrush(Color.Red);
+                            gh.DrawString("", drawFont, brush, 580, 460);
                             gh.Dispose();
+                            drawFont.Dispose();
+                            brush.Dispose();
                         }
 
                         m_frm.BackgroundImage = backgroud_image;
                         m_frm.Width = backgroud_image.Width;
                         m_frm.Height = backgroud_image.Height;
-                        // Blocks the splash thread until the form is closed.
+                        // Blocks the splash thread until the form is closed; the picture is then
+                        // released, so its file is no longer locked.
                         Application.Run(m_frm);
+                        backgroud_image.Dispose();
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        LastError = "";
+                        LastError = ex.Message;
                         exceptionError = true;
                     }
                 });
