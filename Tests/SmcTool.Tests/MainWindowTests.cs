@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Rennotia;
 using Rennotia.Laser.Framework.SgmcSDK;
+using Rennotia.Laser.Framework.Utility;
 using Xunit;
 
 namespace SmcTool.Tests
@@ -109,6 +110,22 @@ namespace SmcTool.Tests
                 Assert.True(Ui.WaitFor(() => app.StatusText("toolStripStatusLabel1") != "C:连接成功"));
                 Assert.Equal(CommunicationStatuses.Stop, SmcEntity.Instance.Status);
             }
+        }
+
+        [Fact]
+        public void IOSoakTestEndsWithStopAndWithTheWindow()
+        {
+            AutoTask taskIO;
+            using (var app = RunningApp.Start())
+            {
+                taskIO = app.Field<AutoTask>("taskIO");
+                app.Click("toolStripButton_IO");
+                Assert.True(taskIO.IsRunning);
+                app.Click("toolStripButton_Stop");
+                Assert.False(taskIO.IsRunning);
+                app.Click("toolStripButton_IO");
+            }
+            Assert.False(taskIO.IsRunning);
         }
     }
 }

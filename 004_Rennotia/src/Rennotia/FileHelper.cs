@@ -9,6 +9,8 @@ namespace Rennotia
     /// </summary>
     internal class FileHelper
     {
+        private static readonly object createLock = new object();
+
         /// <summary>
         /// 默认写txt
         /// </summary>
@@ -16,7 +18,6 @@ namespace Rennotia
         {
             try
             {
-                object createLock = new object();
                 ////判断是否存在不存在则创建
                 if (!File.Exists(path))
                 {
@@ -52,7 +53,6 @@ namespace Rennotia
         {
             try
             {
-                object createLock = new object();
                 //判断是否存在不存在则创建
                 if (!File.Exists(path))
                 {

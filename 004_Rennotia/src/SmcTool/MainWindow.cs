@@ -199,10 +199,11 @@ namespace SmcTool
                     {
                         Smc_HomeByGroup(info);
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         // Any exception from parsing, the card call or a reported homing failure
-                        // ends up here, so the caller sees only false and not the cause.
+                        // ends up here; its cause is logged and the caller sees false.
+                        logView1.Error(ex.Message);
                         ret = false;
                     }
                     finally
@@ -494,8 +495,11 @@ namespace SmcTool
 
         private void MainWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Stopping the poll loop before the form goes away keeps it from invoking onto a
-            // disposed window. CanExit is checked once per 10 ms pass.
+            // Stopping the soak tests and the poll loop before the form goes away keeps them from
+            // driving the card and invoking onto a disposed window. CanExit is checked once per
+            // 10 ms pass of the poll loop.
+            taskMotion.Stop();
+            taskIO.Stop();
             task.Stop();
         }
 
@@ -674,6 +678,7 @@ namespace SmcTool
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
             taskMotion.Stop();
+            taskIO.Stop();
         }
     }
 }
