@@ -7,5 +7,5 @@ dotnet build SmcTool.sln -v q -nologo
 mono stubs/SmcCardStub/bin/Debug/net48/SmcCardStub.exe 5000 &
 STUB=$!
 trap 'kill $STUB' EXIT
-cd 004_Rennotia/bin/Debug/net48
+cd SmcTool/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then mono SmcTool.exe; else xvfb-run -a mono SmcTool.exe; fi
