@@ -39,7 +39,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             OnErorr += SmcEntity_OnErorr;
 
         }
-        private System.Threading.SemaphoreSlim _lock = new System.Threading.SemaphoreSlim(1);
+        private SemaphoreSlim _lock = new SemaphoreSlim(1);
 
         public bool _communication_flag = false;
 
@@ -100,12 +100,11 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                 }
             }catch(SocketException ex)
             {
-                SocketError ErrorCode = ex.SocketErrorCode;
                 // The inner finally has already released _lock by the time this runs, so Smc_Close
                 // can take the lock itself. It stops both polling loops and closes the client, so
                 // one socket error here shuts the whole connection down.
                 Smc_Close();
-                Debug.Write(ex.Message.ToString() + " errorcode:" + ex.ErrorCode.ToString());
+                Debug.Write(ex.Message + " errorcode:" + ex.ErrorCode);
                 return new Dictionary<string, string>();
             }
         }
@@ -133,8 +132,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             }
             catch(SocketException ex)
             {
-                SocketError ErrorCode = ex.SocketErrorCode;
-                Debug.Write(ex.Message.ToString() + " errorcode:" + ex.ErrorCode.ToString());
+                Debug.Write(ex.Message + " errorcode:" + ex.ErrorCode);
                 return new Dictionary<string, string>();
             }
         }
@@ -425,8 +423,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             {
                 if (rek.ContainsKey(Consts.Value_Axis_AxisState))
                 {
-                    int endflag = int.Parse(rek[Consts.Value_Axis_AxisState]);
-                    return (Smc_Axis_State)endflag;
+                    return (Smc_Axis_State)int.Parse(rek[Consts.Value_Axis_AxisState]);
                 }
             }
             return Smc_Axis_State.Unknow;
@@ -887,7 +884,6 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             var rek = this.Sent(req);
             if (rek.Count() > 0)
             {
-                string val = rek[Consts.Key_State];
                 homingStatus = (Sg_HomingStatus)int.Parse(rek[Consts.Key_State]);
                 int errorCode = int.Parse(rek[Consts.Key_Code]);
                 return (SgmcErrorCodes)errorCode;
@@ -951,7 +947,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             }
             while (true)
             {
-                bool flag = true;
+                bool allDone = true;
                 for (ushort i = 0; i < axis.Count; i++)
                 {
                     var homingstate = Sg_HomingStatus.Ready;
@@ -962,12 +958,12 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     }
                     if (homingstate != Sg_HomingStatus.Done)
                     {
-                        flag = false;
+                        allDone = false;
                     }
                     DelayMs(10);
                 }
 
-                if (flag)
+                if (allDone)
                 {
                     return;
                 }
@@ -984,7 +980,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
         private static void DelayMs(int milliSecond)
         {
             int tickCount = Environment.TickCount;
-            while (Math.Abs((Environment.TickCount - tickCount)) < milliSecond)
+            while (Math.Abs(Environment.TickCount - tickCount) < milliSecond)
             {
                 // DoEvents must run on the thread that owns the message loop to have any effect.
                 // From a background thread this is a plain spin.
@@ -1151,7 +1147,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             if (rek.Count() > 0)
             {
                 // Homing counts as used unless the value is exactly Value_Off.
-                parameter.UsingHoming = rek[Consts.Value_UsingHome] == Consts.Value_Off ? false : true;
+                parameter.UsingHoming = rek[Consts.Value_UsingHome] != Consts.Value_Off;
                 parameter.fHomePosition = float.Parse(rek[Consts.Value_HomePos]);
                 parameter.fVelocitySlow = float.Parse(rek[Consts.Value_VelocitySlow]);
                 parameter.fVelocityFast = float.Parse(rek[Consts.Value_VelocityHigh]);
@@ -1357,15 +1353,15 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             var OutputStatus = "";
             var OutputForceSwitch = "";
             var OutputForceValue = "";
-            var rek = Plc_GetDigitIOStatus(ref InputStatus, ref InputForceSwitch, ref InputForceValue,
+            var result = Plc_GetDigitIOStatus(ref InputStatus, ref InputForceSwitch, ref InputForceValue,
                                             ref OutputStatus, ref OutputForceSwitch, ref OutputForceValue);
-            if (rek == SgmcErrorCodes.NoError)
+            if (result == SgmcErrorCodes.NoError)
             {
                 status = string.Format("Ilatch1:{0} ;Ilatch2:{1} ;LIMIT+:{2} ;LIMIT-:{3} ;Olatch1:{4} ;Olatch2:{5} ;",
                                                 InputStatus, InputForceSwitch, InputForceValue, OutputStatus,
                                                 OutputForceSwitch, OutputForceValue);
             }
-            return rek;
+            return result;
         }
 
 
@@ -1383,15 +1379,15 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             while (true)
             {
                 Thread.Sleep(10);
-                ushort val = 0;
-                Smc_Check_Done((ushort)axisId, ref val);
-                if (val == 1)
+                ushort done = 0;
+                Smc_Check_Done((ushort)axisId, ref done);
+                if (done == 1)
                 {
                     return true;
                 }
                 // Math.Abs keeps the elapsed-time check positive if Environment.TickCount wraps
                 // from int.MaxValue to a negative value.
-                if (overtime > 0 && (System.Math.Abs(Environment.TickCount - startTime) > overtime))
+                if (overtime > 0 && (Math.Abs(Environment.TickCount - startTime) > overtime))
                 {
                     break;
                 }
@@ -1669,12 +1665,9 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             var rek = this.dataParameter.GetCardStatus();
             if (rek.Count() > 0)
             {
-                int status = int.Parse(rek["CardStatus"]);
-                cardStatus = (Sg_CardStatus)status;
-                int cnc0_Status = int.Parse(rek["CNC0_Status"]);
-                cncstatus0 = (Sg_CNC_State)cnc0_Status;
-                int cnC1_Status = int.Parse(rek["CNC1_Status"]);
-                cncstatus1 = (Sg_CNC_State)cnC1_Status;
+                cardStatus = (Sg_CardStatus)int.Parse(rek["CardStatus"]);
+                cncstatus0 = (Sg_CNC_State)int.Parse(rek["CNC0_Status"]);
+                cncstatus1 = (Sg_CNC_State)int.Parse(rek["CNC1_Status"]);
                 return SgmcErrorCodes.NoError;
             }
             return SgmcErrorCodes.Communication_Error;
@@ -1718,7 +1711,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
         public bool CheckIpoDone(ushort channel)
         {
             Dictionary<string, string> info = null;
-            SgmcErrorCodes rek = Smc_CNC_GetInfo(channel, ref info);
+            Smc_CNC_GetInfo(channel, ref info);
             if (info.ContainsKey(Consts.Key_CncQueEmpty) && info.ContainsKey(Consts.Key_CncIpoResetState))
             {
                 if (info[Consts.Key_CncQueEmpty] == Consts.Value_Off &&
@@ -1964,14 +1957,10 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             }
             private set
             {
-                if (this.status != value)
-                {
-                }
                 this.status = value;
             }
         }
 
-        private readonly object locker = new object();
         private CommunicationStatuses status = CommunicationStatuses.Normal;
 
         /// <summary>
@@ -1994,14 +1983,13 @@ namespace Rennotia.Laser.Framework.SgmcSDK
 
                     // Axis ids 0..7. Any other axis id has no cached data, so cached getters leave
                     // their outputs unchanged for it.
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < SgmcDataParameter.MaxAxes; i++)
                     {
-                        bool rek = this.Plc_GetAxisInfo(i);
-                        if (rek == false)
+                        if (!this.Plc_GetAxisInfo(i))
                         {
                             Status = CommunicationStatuses.Error;
                             OnErorr?.Invoke(this, 0);
-                            System.Threading.Thread.Sleep(50);
+                            Thread.Sleep(50);
                             // An axis query failure is fatal to the loop, while the later queries
                             // only mark Error and back off 100 ms. The throw is caught below,
                             // which sets Stop and closes the connection.
@@ -2020,26 +2008,26 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     if (!this.Plc_GetCardStatus())
                     {
                         Status = CommunicationStatuses.Error;
-                        System.Threading.Thread.Sleep(100);
+                        Thread.Sleep(100);
                     }
 
-                    for (int i = 0; i < 2; i++)
+                    for (int i = 0; i < SgmcDataParameter.MaxCncInfos; i++)
                     {
                         Thread.Sleep(5);
                         if (!Plc_CNC_GetInfo(i))
                         {
                             Status = CommunicationStatuses.Error;
-                            System.Threading.Thread.Sleep(100);
+                            Thread.Sleep(100);
                         }
                     }
 
-                    for (int i = 0; i < 1; i++)
+                    for (int i = 0; i < SgmcDataParameter.MaxIOGroups; i++)
                     {
                         Thread.Sleep(5);
                         if(!Plc_GetDigitIOStatus(i))
                         {
                             Status = CommunicationStatuses.Error;
-                            System.Threading.Thread.Sleep(100);
+                            Thread.Sleep(100);
                         }
                         
                     }
@@ -2047,10 +2035,10 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     if (!Plc_GetNormalStatus(0))
                     {
                         Status = CommunicationStatuses.Error;
-                        System.Threading.Thread.Sleep(100);
+                        Thread.Sleep(100);
                     }
 
-                    System.Threading.Thread.Sleep(10);
+                    Thread.Sleep(10);
                 }
             }
             catch (Exception ex)
@@ -2086,8 +2074,8 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             {
                 Thread.Sleep(10);
                 Dictionary<string, string> axisInfo = new Dictionary<string, string>();
-                var info = Smc_GetAxisInfo(axisId, ref axisInfo);
-                if (info != SgmcErrorCodes.NoError)
+                var result = Smc_GetAxisInfo(axisId, ref axisInfo);
+                if (result != SgmcErrorCodes.NoError)
                 {
                     break;
                 }
@@ -2098,7 +2086,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                 {
                     return true;
                 }
-                if (overtime > 0 && (System.Math.Abs(Environment.TickCount - startTime) > overtime))
+                if (overtime > 0 && (Math.Abs(Environment.TickCount - startTime) > overtime))
                 {
                     break;
                 }
@@ -2112,7 +2100,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
         /// </summary>
         private void CheckCncState (AutoTask tsk)
         {
-            Sg_CardStatus lastStauts = Sg_CardStatus.Init;
+            Sg_CardStatus lastStatus = Sg_CardStatus.Init;
             Sg_CNC_State prevCncStatus0 = Sg_CNC_State.Init;
             Sg_CNC_State prevCncStatus1 = Sg_CNC_State.Init;
             Sg_CNC_State lastCncStatus0 = Sg_CNC_State.Init;
@@ -2123,7 +2111,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                 {
                     return;
                 }
-                var rek = Smc_GetCardStatus(ref lastStauts, ref lastCncStatus0, ref lastCncStatus1);
+                Smc_GetCardStatus(ref lastStatus, ref lastCncStatus0, ref lastCncStatus1);
                 // A finished run is the edge from Interpolation to Ready between two consecutive
                 // passes. A run that starts and ends between two passes is not reported.
                 if (lastCncStatus0 == Sg_CNC_State.Ready && prevCncStatus0 == Sg_CNC_State.Interpolation)

@@ -54,8 +54,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                 {
                     // Returning a copy taken under the lock lets callers read or change the result
                     // without holding the lock and without touching the stored data.
-                    Dictionary<string, string> clone = new Dictionary<string, string>(axisDps[axisID]);
-                    return clone;
+                    return new Dictionary<string, string>(axisDps[axisID]);
                 }
                 return new Dictionary<string, string>();
             }
@@ -111,8 +110,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             {
                 if (channel >= 0 && channel < MaxCncInfos)
                 {
-                    Dictionary<string, string> clone = new Dictionary<string, string>(cncInfos[channel]);
-                    return clone;
+                    return new Dictionary<string, string>(cncInfos[channel]);
                 }
                 return new Dictionary<string,string>();
             }
@@ -153,8 +151,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
         {
             lock (lck)
             {
-                Dictionary<string, string> clone = new Dictionary<string, string>(normal_Status);
-                return clone;
+                return new Dictionary<string, string>(normal_Status);
             }
         }
     }

@@ -48,7 +48,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                         // read-write before any write. This runs after the SCP connect but before
                         // the upload, whatever the connect result.
                         string cmd = "/sbin/mount -o remount,rw \"$(df -P " + EscapeForShell(remotePath) + " | awk 'NR==2{print $NF}')\"";
-                        var mkdirCmd = sshClient.RunCommand(cmd);
+                        sshClient.RunCommand(cmd);
 
                         if (scpClient.IsConnected)
                         {
@@ -88,7 +88,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     {
                         scpClient.Connect();
                         string cmd = "/sbin/mount -o remount,rw \"$(df -P " + EscapeForShell(remotePath) + " | awk 'NR==2{print $NF}')\"";
-                        var mkdirCmd = sshClient.RunCommand(cmd);
+                        sshClient.RunCommand(cmd);
                         if (scpClient.IsConnected)
                         {
                             scpClient.OperationTimeout = TimeSpan.FromSeconds(30);
@@ -151,11 +151,11 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                 sshClient.Connect();
                 // fileContent becomes the text output of cat. It is replaced even when that output
                 // is empty.
-                var scpCmd = sshClient.RunCommand("cat " + EscapeForShell(remoteFilePath));
+                var catCmd = sshClient.RunCommand("cat " + EscapeForShell(remoteFilePath));
                 using (MemoryStream ms = new MemoryStream())
                 {
                     StreamWriter writer = new StreamWriter(ms);
-                    writer.Write(scpCmd.Result);
+                    writer.Write(catCmd.Result);
                     writer.Flush();
                     ms.Position = 0;
                     using (StreamReader reader = new StreamReader(ms))
@@ -187,14 +187,14 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                         // sudo -S reads the password from standard input, so no terminal is
                         // needed and the password is not part of the command text.
                         string cmd = "sudo -S reboot ";
-                        var scpCmd = sshClient.CreateCommand(cmd);
-                        var result = scpCmd.BeginExecute();
-                        using (Stream input = scpCmd.CreateInputStream())
+                        var rebootCmd = sshClient.CreateCommand(cmd);
+                        var result = rebootCmd.BeginExecute();
+                        using (Stream input = rebootCmd.CreateInputStream())
                         {
                             byte[] line = Encoding.UTF8.GetBytes(passward + "\n");
                             input.Write(line, 0, line.Length);
                         }
-                        scpCmd.EndExecute(result);
+                        rebootCmd.EndExecute(result);
                     }
                     sshClient.Disconnect();
                 }
