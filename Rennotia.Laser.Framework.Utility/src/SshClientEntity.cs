@@ -29,21 +29,21 @@ public class SshClientEntity
             sshClient.Connect();
             if (sshClient.IsConnected)
             {
-                using (var file = new ScpClient(sshClient.ConnectionInfo))
+                using (var scpClient = new ScpClient(sshClient.ConnectionInfo))
                 {
-                    file.Connect();
+                    scpClient.Connect();
                     // The target directory is made writable before the upload; the command output
                     // is ignored, so a failed chmod does not stop the upload.
                     string chmodCommand = $"sudo -S chmod 777 {ShellQuote(remotePath)}";
-                    var output = sshClient.RunCommand(chmodCommand);
-                    if (file.IsConnected)
+                    sshClient.RunCommand(chmodCommand);
+                    if (scpClient.IsConnected)
                     {
                         FileInfo fileInfo = new FileInfo(localFilePath);
-                        file.OperationTimeout = TimeSpan.FromSeconds(30);
+                        scpClient.OperationTimeout = TimeSpan.FromSeconds(30);
                         // The remote name is the directory, a slash and the local file name, so
                         // remotePath should name a directory.
-                        file.Upload(fileInfo, remotePath + "/" + Path.GetFileName(localFilePath));
-                        file.Disconnect();
+                        scpClient.Upload(fileInfo, remotePath + "/" + Path.GetFileName(localFilePath));
+                        scpClient.Disconnect();
                     }
                   
                 }
@@ -60,14 +60,14 @@ public class SshClientEntity
             sshClient.Connect();
             if (sshClient.IsConnected)
             {
-                using (var file = new ScpClient(sshClient.ConnectionInfo))
+                using (var scpClient = new ScpClient(sshClient.ConnectionInfo))
                 {
-                    file.Connect();
+                    scpClient.Connect();
                     string chmodCommand = $"sudo -S chmod 777 {ShellQuote(remotePath)}";
-                    var output = sshClient.RunCommand(chmodCommand);
-                    if (file.IsConnected)
+                    sshClient.RunCommand(chmodCommand);
+                    if (scpClient.IsConnected)
                     {
-                        file.OperationTimeout = TimeSpan.FromSeconds(30);
+                        scpClient.OperationTimeout = TimeSpan.FromSeconds(30);
 
                         if(!string.IsNullOrEmpty(fileContent))
                         {
@@ -92,18 +92,18 @@ public class SshClientEntity
                                 // chunks join into exactly the text sent.
                                 if(isFileExist && i == 0)
                                 {
-                                    var outPut = sshClient.RunCommand($"echo -n {ShellQuote(chunk)} > {ShellQuote(remotePath + "/Channel-0.cnc")}");
+                                    sshClient.RunCommand($"echo -n {ShellQuote(chunk)} > {ShellQuote(remotePath + "/Channel-0.cnc")}");
                                 }
                                 else
                                 {
-                                    var outPut = sshClient.RunCommand($"echo -n {ShellQuote(chunk)} >> {ShellQuote(remotePath + "/Channel-0.cnc")}");
+                                    sshClient.RunCommand($"echo -n {ShellQuote(chunk)} >> {ShellQuote(remotePath + "/Channel-0.cnc")}");
                                 }
                                 
                                
                             }
                         }
                         
-                        file.Disconnect();
+                        scpClient.Disconnect();
                     }
 
                 }
@@ -152,12 +152,12 @@ public class SshClientEntity
             sshClient.Connect();
             if (sshClient.IsConnected)
             {
-                using (var file = new ScpClient(sshClient.ConnectionInfo))
+                using (var scpClient = new ScpClient(sshClient.ConnectionInfo))
                 {
                     // The connection can drop as the controller goes down, so RunCommand may throw
                     // before returning.
-                    string chmodCommand = $"sudo reboot";
-                    var output = sshClient.RunCommand(chmodCommand);
+                    string rebootCommand = "sudo reboot";
+                    sshClient.RunCommand(rebootCommand);
                 }
                 sshClient.Disconnect();
 

@@ -32,17 +32,17 @@ namespace Rennotia.Laser.Framework.Utility.Splash
                     m_frm = new Frm_Splasher();
                     try
                     {
-                        Image backgroud_image;
+                        Image backgroundImage;
                         try
                         {
-                            backgroud_image = Image.FromFile(picturePath);
+                            backgroundImage = Image.FromFile(picturePath);
                         }
                         catch
                         {
                             // When the picture cannot be loaded, a blank 640x480 image is used so
                             // the form still gets a size.
-                            backgroud_image = new Bitmap(640, 480);
-                            Graphics gh = Graphics.FromImage(backgroud_image);
+                            backgroundImage = new Bitmap(640, 480);
+                            Graphics gh = Graphics.FromImage(backgroundImage);
                             Font drawFont = new Font("", 10);
                             SolidBrush brush = new SolidBrush(Color.Red);
                             gh.DrawString("", drawFont, brush, 580, 460);
@@ -51,13 +51,13 @@ namespace Rennotia.Laser.Framework.Utility.Splash
                             brush.Dispose();
                         }
 
-                        m_frm.BackgroundImage = backgroud_image;
-                        m_frm.Width = backgroud_image.Width;
-                        m_frm.Height = backgroud_image.Height;
+                        m_frm.BackgroundImage = backgroundImage;
+                        m_frm.Width = backgroundImage.Width;
+                        m_frm.Height = backgroundImage.Height;
                         // Blocks the splash thread until the form is closed; the picture is then
                         // released, so its file is no longer locked.
                         Application.Run(m_frm);
-                        backgroud_image.Dispose();
+                        backgroundImage.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -99,7 +99,7 @@ namespace Rennotia.Laser.Framework.Utility.Splash
         {
             if (m_SplashThread != null)
             {
-                m_frm.Invoke((Delegate)new MethodInvoker(
+                m_frm.Invoke(new MethodInvoker(
                     delegate { m_frm.Close(); }));
                 m_frm = null;
                 // Wait for Application.Run to return and the thread to finish, so a later Show can
@@ -116,7 +116,7 @@ namespace Rennotia.Laser.Framework.Utility.Splash
         {
             if (m_SplashThread != null)
             {
-                m_frm.Invoke((Delegate)new MethodInvoker(
+                m_frm.Invoke(new MethodInvoker(
                  delegate
                  {
                      m_frm.SetCurrentTips("正在初始化硬件@" + status);
@@ -128,7 +128,7 @@ namespace Rennotia.Laser.Framework.Utility.Splash
         {
             if(m_SplashThread != null)
             {
-                m_frm.Invoke((Delegate)new MethodInvoker(
+                m_frm.Invoke(new MethodInvoker(
                     delegate { m_frm.SetProgress(value); }));
             }
         }
