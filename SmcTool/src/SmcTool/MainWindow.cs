@@ -216,7 +216,6 @@ namespace SmcTool
                 });
                 
             };
-            dlg.Closing += (sss, eee) => { };
             dlg.ShowDialog();
             
             return ret;
@@ -235,11 +234,10 @@ namespace SmcTool
             foreach (var item in axisInfo)
             {
                 List<ushort> axis = new List<ushort>();
-                var aix = item.Split(',');
-                foreach (var item1 in aix)
+                var ids = item.Split(',');
+                foreach (var id in ids)
                 {
-                    ushort axi = ushort.Parse(item1);
-                    axis.Add(axi);
+                    axis.Add(ushort.Parse(id));
                 }
                 axes.Add(axis);
             }
@@ -272,11 +270,11 @@ namespace SmcTool
             }
             while (true)
             {
-                var aa = true;
+                var allDone = true;
                 for (ushort ax = 0; ax < axis.Count; ax++)
                 {
                     // 延时，然后再继续查看所有轴是不是回到零位了
-                    Sg_HomingStatus status = (Sg_HomingStatus)0;
+                    Sg_HomingStatus status = Sg_HomingStatus.Ready;
                     SmcEntity.Throw(SmcEntity.Instance.Smc_Get_Home_Result(axis[ax], ref status));
                     if (status == Sg_HomingStatus.Error)
                     {
@@ -284,10 +282,10 @@ namespace SmcTool
                         throw new Exception("无法回零成功，原因是，轴 " + axis[ax] + "回零失败");
                     }
                     else if (status != Sg_HomingStatus.Done)
-                        aa = false;
+                        allDone = false;
                     DelayMs(10);
                 }
-                if (aa) return;
+                if (allDone) return;
                 DelayMs(100);
             }
         }
@@ -412,7 +410,7 @@ namespace SmcTool
 
             SplashHelper.SetProgress(90);
 
-            System.Threading.Thread.Sleep(500);
+            Thread.Sleep(500);
 
             SplashHelper.SetProgress(100);
             SplashHelper.End();
@@ -557,16 +555,15 @@ namespace SmcTool
                         toolStripStatusLabel1.Text = "C:未连接";
                     }
 
-                    Sg_CardStatus sManual = Sg_CardStatus.Idle;
+                    Sg_CardStatus cardStatus = Sg_CardStatus.Idle;
                     Sg_CNC_State cncState = Sg_CNC_State.Error;
                     Sg_CNC_State cncState2 = Sg_CNC_State.Error;
-                    SmcEntity.Instance.Smc_GetCardStatus(ref sManual,ref cncState,ref cncState2);
-                    var m = $"{(Sg_CardStatus)sManual}, {cncState}, {cncState2}";
+                    SmcEntity.Instance.Smc_GetCardStatus(ref cardStatus,ref cncState,ref cncState2);
 
-                    toolStripStatusLabel2.Text = m;
+                    toolStripStatusLabel2.Text = $"{cardStatus}, {cncState}, {cncState2}";
 
                 }));
-                System.Threading.Thread.Sleep(10);
+                Thread.Sleep(10);
             }
         }
         #endregion
@@ -600,10 +597,6 @@ namespace SmcTool
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
             taskMotion.Run(TaskMotionLog);
-            Task.Run(() =>
-            {
-                
-            });
 
         }
 
@@ -619,8 +612,7 @@ namespace SmcTool
             }));
             for (int i = 0; i < 100000; i++)
             {
-                var strInfo = $"点位运动{i}";
-                logView1.Info(strInfo);
+                logView1.Info($"点位运动{i}");
 
                 SmcEntity.Instance.Smc_Set_MoveSpeed(0, 100, 1000, 1000, 5000);
                 SmcEntity.Instance.Smc_MoveAbsolute(0, -250);
@@ -654,8 +646,7 @@ namespace SmcTool
             // one pass takes 800 ms. Passes alternate between all on and all off.
             for (int i = 0; i < 200000; i++)
             {
-                var strInfo = $"IO写入{i}";
-                logView1.Info(strInfo);
+                logView1.Info($"IO写入{i}");
 
                 bChecked = !bChecked;
                 for (ushort ch = 0; ch < 16; ch++)
