@@ -10,7 +10,8 @@ using Xunit;
 
 namespace SmcTool.Tests
 {
-    // SDK jobs 15-19 and the connection rules, through SmcEntity.Instance against a card stand-in
+    // SDK axis, homing, IO, CNC and gear calls and the connection rules, through SmcEntity.Instance
+    // against a card stand-in
     public sealed class SmcEntityTests : IDisposable
     {
         private readonly CardServer m_Card = TestCard.Start();
