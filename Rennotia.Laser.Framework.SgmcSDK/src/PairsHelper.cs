@@ -5,7 +5,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
 {
     public static class PairsHelper
     {
-        private enum PaserStatus
+        private enum ParserStatus
         { 
             Key,Value,End
         }
@@ -27,7 +27,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
             // Null or empty input gives an empty dictionary rather than an exception.
             if(!string.IsNullOrEmpty(msg))
             {
-                PaserStatus status = PaserStatus.Key;
+                ParserStatus status = ParserStatus.Key;
                 string key = "";
                 string value = "";
                 string temp = "";
@@ -39,7 +39,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                     
                     switch (status)
                     {
-                        case PaserStatus.Key:
+                        case ParserStatus.Key:
                             {
                                 // Only the first '=' splits a pair, so a later '=' becomes part of
                                 // the value: "a=b=c;" gives key "a" and value "b=c".
@@ -51,12 +51,12 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                                 {
                                     key = temp;
                                     temp = "";
-                                    status = PaserStatus.Value;
+                                    status = ParserStatus.Value;
                                 }
                                 
                                 break;
                             }
-                        case PaserStatus.Value:
+                        case ParserStatus.Value:
                             {
                                 if (msg[i] != ';')
                                 {
@@ -66,7 +66,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                                 {
                                     value = temp;
                                     temp = "";
-                                    status = PaserStatus.Key;
+                                    status = ParserStatus.Key;
                                     // Adding a key that is already present throws
                                     // ArgumentException, so text such as "a=1;a=2;" makes the
                                     // whole parse fail.
@@ -74,7 +74,7 @@ namespace Rennotia.Laser.Framework.SgmcSDK
                                 }
                                 break;
                             }
-                        case PaserStatus.End:
+                        case ParserStatus.End:
                             {
                                 break;
                             }
