@@ -28,7 +28,7 @@ namespace Rennotia
                     // The file is written as UTF-8 because DeserializeXml reads it back as UTF-8.
                     FileHelper.WriteFile(xmlFileName, _xml, Encoding.UTF8);
                 }
-                catch (System.Exception ex)
+                catch (Exception ex)
                 {
                     Console.Write(ex);
                 }
@@ -66,11 +66,10 @@ namespace Rennotia
                         return default(T);
                     }
 
-                    string _xml = FileHelper.ReadFile(xmlFileName, System.Text.Encoding.UTF8);
-                    T _obj = DeserializeObject<T>(_xml);
-                    return _obj;
+                    string _xml = FileHelper.ReadFile(xmlFileName, Encoding.UTF8);
+                    return DeserializeObject<T>(_xml);
                 }
-                catch (System.Exception ex)
+                catch (Exception ex)
                 {
                     Console.Write(ex);
                     return default(T);
@@ -90,8 +89,7 @@ namespace Rennotia
             XmlSerializer serializer = new XmlSerializer(typeof(T));
             // Malformed XML or a mismatched root element throws here. DeserializeXml catches it
             // and returns default(T).
-            T ret = (T)serializer.Deserialize(stringReader);
-            return ret;
+            return (T)serializer.Deserialize(stringReader);
         }
 
         public static void WriteFile(string path, string content, Encoding encoding)

@@ -54,8 +54,8 @@ namespace Rennotia.SoftMotionCard.Tool
         /// </summary>
         public bool Status
         {
-            get => m_Value;
-            set => m_Value = value;
+            get => m_Status;
+            set => m_Status = value;
         }
 
         public abstract string Type { get; }
@@ -71,6 +71,6 @@ namespace Rennotia.SoftMotionCard.Tool
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool m_ForceValue;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool m_Value;
+        private bool m_Status;
     }
 }
